@@ -56,8 +56,8 @@ namespace ADMIN
         public void Add(string text)
         {
             textLog.AppendText(text+"\r\n");
-            // The full window receives the whole log on every line, so the cost grows with log
-            // length.
+            // The full window receives the whole log on every line and shows it in place of its
+            // old text, so the cost grows with log length.
             if (flw != null && !flw.IsDisposed)
                 flw.updateText(textLog.Text);
         }

@@ -103,7 +103,7 @@ namespace BilardClock
 			this.xCheckBox1.Margin = new System.Windows.Forms.Padding(802, 1035, 802, 1035);
 			this.xCheckBox1.Name = "xCheckBox1";
 			this.xCheckBox1.Padding = new System.Windows.Forms.Padding(612, 865, 612, 865);
-			this.xCheckBox1.Size = new System.Drawing.Size(58910, 10908);
+			this.xCheckBox1.Size = new System.Drawing.Size(59, 11);
 			this.xCheckBox1.TabIndex = 326;
 			this.xCheckBox1.Text = null;
 			this.xCheckBox1.UseVisualStyleBackColor = false;

@@ -110,7 +110,8 @@ namespace BilardClock
 			// przypisanie konfiguracji do mojego obiektu
 			SerialPortCFG.InitCom(serialPort1, false);
 			labelInterface.Text = "Interfejs: Niepodłączony";
-			if (openPort(true)) timerCOM.Start();
+			openPort(true);
+			timerCOM.Start();
 		}
 
 		private void xCheckBox1_CheckedChanged(object sender, EventArgs e)
@@ -194,7 +195,7 @@ namespace BilardClock
             timer1.Stop();
             timerHideErr.Stop();
             timerLogOut.Stop();
-			sendCommand(commands.OFF_OUTS);
+			if (serialPort1.IsOpen) serialPort1.WriteLine(commands.offOuts());
 			for (int i = 0; i < 10; i++)
 			{
 				Thread.Sleep(30);
@@ -374,10 +375,10 @@ namespace BilardClock
 				lastCommandTime = 0;
 				return;
 			}
-			// wszedł co sekunde - ale nie ma nowych liczb
-			// jeżeli nie było liczb powyżej 10 sekund to wykonaj i zeruj liczenie sekund
+			// wszedł co 200 ms (timer1) - ale nie ma nowych liczb
+			// jeżeli nie było liczb powyżej 10 sekund (50 taktów) to wykonaj i zeruj liczenie
 			lastCommandTime++;
-			if (lastCommandTime > 10)
+			if (lastCommandTime > 50)
 			{
 				sendOuts(lastCommand);
 				lastCommandTime = 0;
@@ -451,7 +452,8 @@ namespace BilardClock
 				// przypisanie konfiguracji do mojego obiektu
 				SerialPortCFG.InitCom(serialPort1, false);
 				labelInterface.Text = "Interfejs: Niepodłączony";
-				timerCOM.Enabled = openPort(true);
+				openPort(true);
+				timerCOM.Start();
 			}
 		}
 

@@ -105,6 +105,7 @@ namespace BilardClock
                 userList.Clear();
                 userList.Add(new user("admin", "1234", true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true));
             }
+            enumIDs();
         }
         public static void SAVE()
         {

@@ -14,8 +14,8 @@ namespace BilardClock
         public typyCzasu typCzasu;
         public int minuty;
         /// <summary>
-        /// Open, unlimited and stopped modes have no fixed length and give 0; any value not listed
-        /// gives -1.
+        /// Open, unlimited and stopped modes have no fixed length and, like any value not listed,
+        /// give -1, the value read as no booked limit.
         /// </summary>
         public static int typToMin(typyCzasu typyCzasu)
         {
@@ -23,10 +23,6 @@ namespace BilardClock
             {
                 default:
                     return -1;
-                case typyCzasu.czasOtwarty:
-                case typyCzasu.bezLimitu:
-                case typyCzasu.zatrzymany:
-                    return 0;
                 case typyCzasu.min15:
                     return 15;
                 case typyCzasu.min30:
@@ -125,8 +121,7 @@ namespace BilardClock
         }
 
         /// <summary>
-        /// Expects a value from zaokraglijMinuty; 45 has no case here and, like 0 or any other
-        /// value, prices at 0.0.
+        /// Expects a value from zaokraglijMinuty; 0 or any other value prices at 0.0.
         /// </summary>
         public static double minutyToKasa(int ID, int minuty)
         {
@@ -151,6 +146,8 @@ namespace BilardClock
                     return cfg.stolList[ID].czasList[5].kwota;
                 case 60:
                     return cfg.stolList[ID].czasList[4].kwota;
+                case 45:
+                    return cfg.stolList[ID].czasList[3].kwota;
                 case 30:
                     return cfg.stolList[ID].czasList[2].kwota;
                 default:

@@ -125,7 +125,7 @@ namespace BilardClock.Controls
                 // The button's Tag is cast straight to typyCzasu, e.g. xT2 with Tag "2" starts
                 // (typyCzasu)2; a Tag that is not a number is ignored.
                 typyCzasu t = (typyCzasu)tp;
-                s1.startCount(t, 0);
+                s1.startCount(t, 0, true);
                 s1.updateTime();
                 // A preset hides the label that names unlimited, open or VIP time.
                 labelInfo.Visible = false;
@@ -134,7 +134,7 @@ namespace BilardClock.Controls
 
         private void xButtonNoLimit_Click(object sender, EventArgs e)
         {
-            s1.startCount(typyCzasu.bezLimitu, 0);
+            s1.startCount(typyCzasu.bezLimitu, 0, true);
             labelInfo.Visible = true;
             labelInfo.Text = xT0.Text;
             s1.updateTime();
@@ -142,7 +142,7 @@ namespace BilardClock.Controls
 
         private void xButtonOpenTime_Click(object sender, EventArgs e)
         {
-            s1.startCount(typyCzasu.czasOtwarty, 0);
+            s1.startCount(typyCzasu.czasOtwarty, 0, true);
             labelInfo.Visible = true;
             labelInfo.Text = xButtonOpenTime.Text;
             s1.updateTime();
@@ -150,7 +150,7 @@ namespace BilardClock.Controls
 
         private void xButtonVIP_Click(object sender, EventArgs e)
         {
-            s1.startCount(typyCzasu.VIP, 0);
+            s1.startCount(typyCzasu.VIP, 0, true);
             labelInfo.Visible = true;
             labelInfo.Text = xButtonVIP.Text;
             s1.updateTime();

@@ -52,8 +52,8 @@ namespace BilardClock.Controls
                 return _isCounting;
             }
             // Setting this flag also resets the digits and shows only the menu items that fit;
-            // timer kind must already be set, because add and shorten stay hidden for open, VIP
-            // and stopped time.
+            // timer kind must already be set, because add and shorten stay hidden for open, VIP,
+            // unlimited and stopped time.
             set {
                 _isCounting = value;
                 if(!_isCounting) {
@@ -67,7 +67,7 @@ namespace BilardClock.Controls
                 xButtonErr.Visible = false;
                 zakończToolStripMenuItem.Visible = _isCounting;
                 ustawCzasToolStripMenuItem.Visible = !_isCounting;
-                if(typCzasu == typyCzasu.zatrzymany || typCzasu == typyCzasu.czasOtwarty || typCzasu == typyCzasu.VIP) {
+                if(typCzasu == typyCzasu.zatrzymany || typCzasu == typyCzasu.czasOtwarty || typCzasu == typyCzasu.VIP || typCzasu == typyCzasu.bezLimitu) {
                     skróćCzasToolStripMenuItem.Visible = false;
                     dodajCzasToolStripMenuItem.Visible = false;
                 } else {
@@ -86,7 +86,7 @@ namespace BilardClock.Controls
         internal void updateTime()
         {
 
-            if(this.Visible && this.Enabled && isCounting && (int)typCzasu > -100) {
+            if(this.Visible && isCounting && (int)typCzasu > -100) {
                 if(Form1.isDemo) {
                     // In demo mode roughly every twentieth tick advances a counter; after 40 such
                     // ticks the booked minutes shift by -5 to +4 so the displays keep changing.
@@ -112,9 +112,9 @@ namespace BilardClock.Controls
                 // with _minTo 90 gives 19:30, and at 18:45 ts is 0:45 remaining.
                 ts = startDate.AddMinutes(_minTo) - Form1.isNow;
 
-                // Stopped, open-time and VIP sessions count up instead, so ts is the elapsed time
+                // Stopped, open-time, VIP and unlimited sessions count up instead, so ts is the elapsed time
                 // and never turns negative here.
-                if(typCzasu == typyCzasu.zatrzymany || typCzasu == typyCzasu.czasOtwarty || typCzasu == typyCzasu.VIP) {
+                if(typCzasu == typyCzasu.zatrzymany || typCzasu == typyCzasu.czasOtwarty || typCzasu == typyCzasu.VIP || typCzasu == typyCzasu.bezLimitu) {
                     ts = Form1.isNow - startDate;
                 }
 
@@ -199,7 +199,7 @@ namespace BilardClock.Controls
                 // in step.
                 sDot.DecimalOn = Form1.blink;
             } else {
-                // A hidden, disabled or stopped clock only clears the flag without going through
+                // A hidden or stopped clock only clears the flag without going through
                 // the setter, so the digits and menu are left untouched.
                 _isCounting = false;
             }
@@ -313,7 +313,7 @@ namespace BilardClock.Controls
             // min 10 s logs as 62.
             if(kMin < 0) {
                 kMin = 0;
-                if(typCzasu == typyCzasu.zatrzymany || typCzasu == typyCzasu.czasOtwarty || typCzasu == typyCzasu.VIP) {
+                if(typCzasu == typyCzasu.zatrzymany || typCzasu == typyCzasu.czasOtwarty || typCzasu == typyCzasu.VIP || typCzasu == typyCzasu.bezLimitu) {
                     ts = Form1.isNow - startDate;
                     kMin = (int)Math.Ceiling(ts.TotalMinutes);
                 }
@@ -420,10 +420,10 @@ namespace BilardClock.Controls
             }
             DoZapisu += "\r\n";
 
-            // fileName follows the event date, while fileNameOld keeps the file chosen at the
-            // first write of the session, so a session crossing midnight at month end stays in one
-            // file.
-            string fileName = fileNameFromDateTime(eventDT);
+            // fileName follows the date of the write, while fileNameOld keeps the file chosen at
+            // the first write of the session, so a session crossing midnight at month end is found
+            // in the file of its start.
+            string fileName = fileNameFromDateTime(DateTime.Now);
             string fileNameOld = getFileName(eventDT);
 
             File.AppendAllText(fileNameOld, DoZapisu);
@@ -524,10 +524,10 @@ namespace BilardClock.Controls
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            // Runs on every opening, so this decides whether shortening is offered even where the
-            // isCounting setter left it visible.
+            // Runs on every opening: shortening is hidden without refunds and payments; what the
+            // isCounting setter hid (Available keeps it) stays hidden.
             if(cfg.zezwalajNaZwroty && cfg.usePayments) {
-                skróćCzasToolStripMenuItem.Visible = true;
+                skróćCzasToolStripMenuItem.Visible = skróćCzasToolStripMenuItem.Available;
             } else {
                 skróćCzasToolStripMenuItem.Visible = false;
             }

@@ -42,11 +42,13 @@ namespace RigAndLog_DORRARO.Controls
         }
 
         /// <summary>
-        /// Appends to the text already shown; the content is never replaced.
+        /// Replaces the shown text with the whole log it is given and scrolls to its end.
         /// </summary>
         internal void updateText(string value)
         {
-            textLog.AppendText(value);
+            textLog.Text = value;
+            textLog.SelectionStart = textLog.Text.Length;
+            textLog.ScrollToCaret();
         }
 
         private void textLog_DoubleClick(object sender, EventArgs e)

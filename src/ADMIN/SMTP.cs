@@ -1,0 +1,7 @@
+namespace ADMIN
+{
+    public static class SMTP
+    {
+        public static bool differentConfigsOnDiferentComps;
+    }
+}
