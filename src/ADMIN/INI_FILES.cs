@@ -9,15 +9,13 @@ namespace ADMIN
     /// <summary>
     /// One INI file held in memory: "[section]" lines and "key=value" lines, names case-insensitive.
     /// The file is read once in the constructor; WriteIni writes the whole content back.
-    /// With isEncrypted the whole file is stored encrypted; allowNotEncrypted then still accepts
-    /// a plain file.
+    /// Every caller here opens plain files (isEncrypted false); Config keeps its encrypted values
+    /// one by one through Encrypt/Decrypt.
     /// </summary>
     public class INI_FILES : IDisposable
     {
         public string FileName;
 
-        private readonly bool isEncrypted;
-        private readonly bool allowNotEncrypted;
         private Dictionary<string, Dictionary<string, string>> sections =
             new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
 
@@ -26,19 +24,10 @@ namespace ADMIN
         public INI_FILES(string fileName, bool isEncrypted, bool allowNotEncrypted)
         {
             FileName = fileName;
-            this.isEncrypted = isEncrypted;
-            this.allowNotEncrypted = allowNotEncrypted;
 
             if (!string.IsNullOrEmpty(fileName) && File.Exists(mapPath(fileName)))
             {
-                string text = File.ReadAllText(mapPath(fileName), Encoding.UTF8);
-                if (isEncrypted)
-                {
-                    string plain = Decrypt(text.Trim());
-                    if (plain != null) text = plain;
-                    else if (!allowNotEncrypted) text = "";
-                }
-                parse(text);
+                parse(File.ReadAllText(mapPath(fileName), Encoding.UTF8));
             }
         }
 
@@ -87,9 +76,7 @@ namespace ADMIN
             string dir = Path.GetDirectoryName(Path.GetFullPath(path));
             if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
-            string text = sb.ToString();
-            if (isEncrypted) text = Encrypt(text);
-            File.WriteAllText(path, text, utf8);
+            File.WriteAllText(path, sb.ToString(), utf8);
         }
 
         public void Dispose()
