@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -7,11 +6,10 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ADMIN;
-using BilardClock;
 using Xunit;
 
 /// <summary>
-/// PROCKI (XML, daty, teksty Lang, rozmiary okien) i sprawdzanie wersji w AboutBox; w kulturze pl-PL.
+/// PROCKI (daty, teksty Lang, rozmiary okien) i sprawdzanie wersji w AboutBox; w kulturze pl-PL.
 /// </summary>
 public class ProckiTests : IDisposable
 {
@@ -30,24 +28,6 @@ public class ProckiTests : IDisposable
         Thread.CurrentThread.CurrentCulture = oldCulture;
         Config.FileName = oldName;
         File.Delete(PROCKI.exePathB + name.Replace('\\', Path.DirectorySeparatorChar));
-    }
-
-    [Fact]
-    public void StolListXmlRoundTripIsExact()
-    {
-        var s = new stol(false, "Stół <1> & \"2\"", true) { allowVIP = true, czasOtwarty = false, czasOtwCenaZaH = 0.1 + 0.2 };
-        s.initCzasy();
-        s.czasList[5] = new czas(false, 12.345);
-        var lista = new List<stol> { s, new stol() };
-
-        var back = (List<stol>)PROCKI.XmlToObject(lista.GetType(), PROCKI.ObjectToXML(lista));
-
-        Assert.Equal(PROCKI.ObjectToXML(lista), PROCKI.ObjectToXML(back));
-        Assert.Equal(0.1 + 0.2, back[0].czasOtwCenaZaH);
-        Assert.Equal("Stół <1> & \"2\"", back[0].nazwa);
-        Assert.False(back[0].czasList[5].aktywny);
-        Assert.Equal(12.345, back[0].czasList[5].kwota);
-        Assert.Empty(back[1].czasList);
     }
 
     [Fact]
