@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using BilardClock;
 using Xunit;
 
@@ -10,9 +11,14 @@ public class StartTests
         ADMIN.Config.FileName = @"CONFIGS\test_start.ini";
         string path = Path.Combine(ADMIN.PROCKI.exePathB, "CONFIGS", "test_start.ini");
         File.Delete(path);
+        // pierwsze uruchomienie programu: klucza logoIsUsed jeszcze nie było
+        typeof(cfg).GetField("logoIsUsed", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         try
         {
             cfg.LOAD();
+            // Anuluj w ustawieniach czyta plik ponownie, zanim cokolwiek zapisano
+            cfg.LOAD();
+            Assert.Equal(ADMIN.PROCKI.exePathB + "logo.png", cfg.logoFile);
             Assert.Equal(12, cfg.stolList.Count);
             Assert.All(cfg.stolList, s => Assert.Equal(13, s.czasList.Count));
             Assert.Equal("Stół 1", cfg.getTableName(1));

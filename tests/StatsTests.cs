@@ -58,16 +58,19 @@ public class StatsTests
             (t + 3) + ";15;2026-01-05 19:00:00;stopCount;zatrzymany;50;25;",
             (t + 4) + ";1;2026-01-05 18:20:00;startCount;godz1;60;20;jan",
             (t + 4) + ";1;2026-01-05 19:10:00;updateCount;godz1_5;90;30;",
+            (t + 5) + ";4;2026-01-05 19:20:00;startCount;czasOtwarty;-1;0;",
         });
         try
         {
             var gry = FormStat.sesje(plik);
-            Assert.Equal(new[] { "Stół 12", "15", "Stół 1" }, gry.ConvertAll(g => g.stol).ToArray());
+            Assert.Equal(new[] { "Stół 12", "15", "Stół 1", "Stół 4" }, gry.ConvertAll(g => g.stol).ToArray());
             Assert.Equal(new object[] { "refundCount", 40, 10.0, "ola" }, new object[] { gry[0].zakonczenie, gry[0].minuty, gry[0].kwota, gry[0].uzytkownik });
             Assert.Null(gry[2].koniec);
             Assert.Equal(new object[] { "trwa", 90, 30.0, "jan" }, new object[] { gry[2].zakonczenie, gry[2].minuty, gry[2].kwota, gry[2].uzytkownik });
-            var razem = FormStat.podsumowanie(gry)[3];
-            Assert.Equal(new object[] { "Razem", 3, 180, 65.0 }, new object[] { razem.stol, razem.sesje, razem.minuty, razem.kwota });
+            // trwający czas otwarty: w wierszu startu -1 (bez limitu), liczony jako 0 minut
+            Assert.Equal(new object[] { "trwa", 0 }, new object[] { gry[3].zakonczenie, gry[3].minuty });
+            var razem = FormStat.podsumowanie(gry)[4];
+            Assert.Equal(new object[] { "Razem", 4, 180, 65.0 }, new object[] { razem.stol, razem.sesje, razem.minuty, razem.kwota });
             Assert.Empty(FormStat.sesje(plik + ".brak"));
         }
         finally

@@ -137,6 +137,7 @@ namespace BilardClock
 					{
 						var outPanel = (Panel)outs[0];
 						outPanel.Enabled = zegar.Visible;
+						outPanel.Tag = null;
                         if (!zegar.Visible) 
 							outPanel.BackgroundImage = ADMIN.Properties.Resources.GRAY_LED_OFF;
 						else 

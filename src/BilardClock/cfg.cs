@@ -67,7 +67,7 @@ namespace BilardClock
             zezwalajNaZwroty = ADMIN.Config.ReadBoolValue(sect, "zezwalajNaZwroty", zezwalajNaZwroty);
             closeWithPass = ADMIN.Config.ReadBoolValue(sect, "closeWithPass", closeWithPass);
             useLogo = ADMIN.Config.ReadBoolValue(sect, "useLogo", useLogo);
-            logoFile = ADMIN.Config.ReadValue(sect, "logoFile", "");
+            logoFile = ADMIN.Config.ReadValue(sect, "logoFile", logoFile);
 
             // The first run with no logoIsUsed key forces the logo on, using logo.png from the
             // program folder. It happens once, because SAVE then stores logoIsUsed as true.

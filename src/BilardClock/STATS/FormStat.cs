@@ -90,7 +90,8 @@ namespace BilardClock.STATS
                 start = e.startDate,
                 koniec = trwa ? (DateTime?)null : ostatni.dataZdarzenia,
                 typCzasu = pierwszy.typCzasu,
-                minuty = ostatni.wpisaneMinuty,
+                // a running open-time, VIP or no-limit game has only the start row's -1 (no booked limit)
+                minuty = trwa ? Math.Max(0, ostatni.wpisaneMinuty) : ostatni.wpisaneMinuty,
                 kwota = ostatni.sumaKwot,
                 uzytkownik = zUzytkownikiem == null ? "" : zUzytkownikiem.username,
                 zakonczenie = trwa ? "trwa" : ostatni.typZdarzenia.ToString()
