@@ -319,7 +319,10 @@ public class XButton : Button
 				{
 					pen.Width = 3f;
 					Rectangle rect2 = new Rectangle(ClientRectangle.X + 1, ClientRectangle.Y + 1, ClientRectangle.Width - 3, ClientRectangle.Height - 3);
-					g.DrawPath(pen, RoundedRectangle(rect2, 5, 0));
+					using (GraphicsPath path2 = RoundedRectangle(rect2, 5, 0))
+					{
+						g.DrawPath(pen, path2);
+					}
 				}
 			}
 			else if (_alwaysDrawOutline)
@@ -328,7 +331,10 @@ public class XButton : Button
 				{
 					pen4.Width = 2f;
 					Rectangle rect3 = new Rectangle(ClientRectangle.X + 1, ClientRectangle.Y + 1, ClientRectangle.Width - 3, ClientRectangle.Height - 3);
-					g.DrawPath(pen4, RoundedRectangle(rect3, 5, 0));
+					using (GraphicsPath path4 = RoundedRectangle(rect3, 5, 0))
+					{
+						g.DrawPath(pen4, path4);
+					}
 				}
 			}
 			if (_useLed)

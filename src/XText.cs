@@ -24,7 +24,7 @@ public class XText : System.Windows.Forms.TextBox
 		set
 		{
 			reqColor = value;
-			Invalidate();
+			setBColor();
 		}
 	}
 
@@ -40,7 +40,7 @@ public class XText : System.Windows.Forms.TextBox
 		set
 		{
 			bColor = value;
-			Invalidate();
+			setBColor();
 		}
 	}
 
@@ -56,7 +56,7 @@ public class XText : System.Windows.Forms.TextBox
 		set
 		{
 			aColor = value;
-			Invalidate();
+			setBColor();
 		}
 	}
 
@@ -72,7 +72,7 @@ public class XText : System.Windows.Forms.TextBox
 		set
 		{
 			eColor = value;
-			Invalidate();
+			setBColor();
 		}
 	}
 
@@ -88,7 +88,7 @@ public class XText : System.Windows.Forms.TextBox
 		set
 		{
 			eaColor = value;
-			Invalidate();
+			setBColor();
 		}
 	}
 
@@ -237,11 +237,9 @@ public class XText : System.Windows.Forms.TextBox
 		}
 	}
 
-	/// <summary>
-	/// The base handler is not called, so ReadOnlyChanged subscribers are never raised.
-	/// </summary>
 	protected override void OnReadOnlyChanged(EventArgs e)
 	{
+		base.OnReadOnlyChanged(e);
 		setBColor();
 	}
 }

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ADMIN;
@@ -17,6 +19,22 @@ public class LangLogTests
 
         Assert.Equal("Zapisz i wczytaj", Lang.getText("Okno", " Zapisz /\r\nWczytaj "));
         Assert.Equal("Zapisz i wczytaj", Lang.getText(f, " Zapisz /\r\nWczytaj "));
+    }
+
+    [Fact]
+    public void SetLanguage_ComboBoxCollected_KeepsItsItems()
+    {
+        Lang.InitLang("");
+        Lang.isBuildInLanguage = false;
+        var f = new Form { Name = "OknoListy" };
+        var c = new ComboBox { Name = "lista" };
+        c.Items.AddRange(new object[] { "jeden", "dwa" });
+        f.Controls.Add(c);
+
+        Lang.controlsToLangIni(f, null, true);
+        Lang.setLanguage(f, null);
+
+        Assert.Equal(new object[] { "jeden", "dwa" }, c.Items.Cast<object>());
     }
 
     [Fact]
@@ -65,6 +83,16 @@ public class LangLogTests
         {
             flw.Close();
             log.Dispose();
+        }
+    }
+
+    [Fact]
+    public void FullWindow_CopyOfEmptyLog_DoesNotThrow()
+    {
+        using (var flw = new FullLogWindow(""))
+        {
+            typeof(FullLogWindow).GetMethod("copyToClipboardToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(flw, new object[] { null, EventArgs.Empty });
         }
     }
 }

@@ -101,6 +101,12 @@ public class SessionTests : IDisposable
         Assert.True(clock.isCounting);
         Assert.Equal("1", clock.isOn());
 
+        // past a whole day the display still shows hours and minutes: 24:30
+        Form1.isNow = teraz.AddHours(24).AddMinutes(30);
+        clock.updateTime();
+        Assert.True(pole<Label>(clock, "labelHours").Visible);
+        Assert.Equal("2430", string.Join("", new[] { "h1", "h2", "m1", "m2" }.Select(n => pole<SevenSegment>(clock, n).Value)));
+
         Form1.isNow = teraz.AddMinutes(42).AddSeconds(10);
         clock.updateTime();
         Assert.True(clock.isCounting);

@@ -172,6 +172,7 @@ namespace ADMIN
                 {
 
                     currentFileName = fname;
+                    if (ini != null) ini.Dispose();
                     ini = new INI_FILES(fname, IsEncrypted, AllowToNotEncrypted);
                     // The missing file is still opened under this name. Reads then return the
                     // default texts, while WriteValue and WriteLang can still fill and create the
@@ -278,7 +279,7 @@ namespace ADMIN
 
             try
             {
-                Value.ToString().Replace("\r", "").Replace("\n", "\\n");
+                Value = Value.ToString().Replace("\r", "").Replace("\n", "\\n");
                 try {
                     // With overvrite false, only new keys are added, so re-collecting a form keeps
                     // edited translations. Failures here are dropped without logging.
@@ -514,7 +515,9 @@ namespace ADMIN
 
                             // The stored text is split on ";" and written into the items by
                             // position. Pieces beyond the current item count are appended, and
-                            // items past the stored count are kept.
+                            // items past the stored count are kept. The trailing ";" that the
+                            // collector writes after the last item opens no piece.
+                            if (val.EndsWith(";")) val = val.Substring(0, val.Length - 1);
                             string[] vpsl = val.Split(';');
 
                             if (vpsl.Length > 0 && !(vpsl.Length == 1 && string.IsNullOrEmpty(vpsl[0])))

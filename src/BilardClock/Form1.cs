@@ -196,7 +196,14 @@ namespace BilardClock
             timer1.Stop();
             timerHideErr.Stop();
             timerLogOut.Stop();
-			if (serialPort1.IsOpen) serialPort1.WriteLine(commands.offOuts());
+			try
+			{
+				if (serialPort1.IsOpen) serialPort1.WriteLine(commands.offOuts());
+			}
+			catch (Exception ex)
+			{
+				ADMIN.Log.AddException(ex);
+			}
 			for (int i = 0; i < 10; i++)
 			{
 				Thread.Sleep(30);
@@ -407,7 +414,14 @@ namespace BilardClock
 			if (serialPort1.IsOpen)
 			{
 				var cmd1 = BilardClock.commands.setOuts(cmd);
-				serialPort1.WriteLine(cmd1);
+				try
+				{
+					serialPort1.WriteLine(cmd1);
+				}
+				catch (Exception ex)
+				{
+					ADMIN.Log.AddException(ex);
+				}
 			}
 		}
 
@@ -644,7 +658,7 @@ namespace BilardClock
 		{
 			try
 			{
-				this.Invoke(myDelegate, new object[] { (serialPort1.ReadExisting()) });
+				this.BeginInvoke(myDelegate, new object[] { (serialPort1.ReadExisting()) });
 			}
 			catch
 			{ ; }

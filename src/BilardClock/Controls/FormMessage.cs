@@ -33,12 +33,18 @@ namespace BilardClock.Controls
 
         public static DialogResult ShowInfo(string mess, string til)
         {
-            return new FormMessage(mess, til, Resources.Symbol_Information, "OK", "", DialogResult.OK).ShowDialog();
+            using (FormMessage f = new FormMessage(mess, til, Resources.Symbol_Information, "OK", "", DialogResult.OK))
+            {
+                return f.ShowDialog();
+            }
         }
 
         internal static DialogResult ShowQuestion(string mess)
         {
-            return new FormMessage(mess, "UWAGA!!!", Resources.Symbol_Help, "Tak", "Nie", DialogResult.Yes).ShowDialog();
+            using (FormMessage f = new FormMessage(mess, "UWAGA!!!", Resources.Symbol_Help, "Tak", "Nie", DialogResult.Yes))
+            {
+                return f.ShowDialog();
+            }
         }
 
         public FormMessage(string mess, string til, Image img, string b1, string b2, DialogResult yes)

@@ -142,7 +142,7 @@ namespace BilardClock.Controls
                 Color col = cfg.colorNormalMinuty;
                 switch(typCzasu) {
                     case typyCzasu.bezLimitu:
-                    if(ts.Hours == 0) {
+                    if(q == 0) {
                         col = cfg.colorBezLimituMinuty;
                     } else {
                         col = cfg.colorBezLimituGodziny;
@@ -150,7 +150,7 @@ namespace BilardClock.Controls
                     break;
 
                     case typyCzasu.czasOtwarty:
-                    if(ts.Hours == 0) {
+                    if(q == 0) {
                         col = cfg.colorOpenTimeMinuty;
                     } else {
                         col = cfg.colorOpenTimeGodziny;
@@ -158,7 +158,7 @@ namespace BilardClock.Controls
                     break;
 
                     case typyCzasu.VIP:
-                    if(ts.Hours == 0) {
+                    if(q == 0) {
                         col = cfg.colorVIPMinuty;
                     } else {
                         col = cfg.colorVIPGodziny;
@@ -166,7 +166,7 @@ namespace BilardClock.Controls
                     break;
                     
                     default:
-                    if(ts.Hours == 0) {
+                    if(q == 0) {
                         col = cfg.colorNormalMinuty;
                     } else {
                         col = cfg.colorNormalGodziny;
@@ -176,7 +176,7 @@ namespace BilardClock.Controls
 
                 // Under one hour the display switches to MM:SS, e.g. 0:07:42 shows 07 42; from one
                 // hour up it shows hours and minutes with the H label, e.g. 2:15:00 shows 02 15.
-                if(ts.Hours == 0) {
+                if(q == 0) {
                     q = ts.Minutes;
                     w = ts.Seconds;
                     labelHours.Visible = false;

@@ -232,11 +232,13 @@ namespace BilardClock.Users
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-			PIN user = new PIN();
-			// The password field changes only when the PIN picker closes with OK.
-			if (user.ShowDialog() == DialogResult.OK)
+			using (PIN user = new PIN())
 			{
-				this.xTextPass.Text = user.selectedPin;
+				// The password field changes only when the PIN picker closes with OK.
+				if (user.ShowDialog() == DialogResult.OK)
+				{
+					this.xTextPass.Text = user.selectedPin;
+				}
 			}
 		}
 

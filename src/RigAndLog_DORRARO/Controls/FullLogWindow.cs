@@ -33,7 +33,8 @@ namespace RigAndLog_DORRARO.Controls
 
         private void copyToClipboardToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(textLog.Text);
+            if (!string.IsNullOrEmpty(textLog.Text))
+                Clipboard.SetText(textLog.Text);
         }
 
         private void FullLogWindow_FormClosing(object sender, FormClosingEventArgs e)
