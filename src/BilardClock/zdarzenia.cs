@@ -25,33 +25,32 @@ namespace BilardClock
         /// </summary>
         public int jobIDX(string[] el)
         {
-            _ = DateTime.MinValue;
-            bool flag = true;
-            if (long.TryParse(el[0], out var result))
+            bool ok = true;
+            if (long.TryParse(el[0], out long uID))
             {
-                new DateTime(result);
+                new DateTime(uID);
             }
             else
             {
-                flag = false;
+                ok = false;
             }
-            if (!int.TryParse(el[1], out var result2))
+            if (!int.TryParse(el[1], out int stolID))
             {
-                flag = false;
+                ok = false;
             }
-            if (flag)
+            if (ok)
             {
                 if (lista.Count > 0)
                 {
                     for (int i = 0; i < lista.Count; i++)
                     {
-                        if (lista[i].uID == result && lista[i].stolID == result2)
+                        if (lista[i].uID == uID && lista[i].stolID == stolID)
                         {
                             return i;
                         }
                     }
                 }
-                lista.Add(new events(result, result2));
+                lista.Add(new events(uID, stolID));
                 return lista.Count - 1;
             }
             return -1;
@@ -62,18 +61,14 @@ namespace BilardClock
             {
                 // Clear only runs after the file was read, so a read failure leaves earlier data
                 // in place.
-                string[] array = File.ReadAllLines(filename);
+                string[] lines = File.ReadAllLines(filename);
                 Clear();
                 // Sorting lines orders them by their text, tick prefix first, so sessions and
                 // their events are added in that string order rather than numeric order.
-                Array.Sort(array);
-                string[] array2 = array;
-                foreach (string text in array2)
+                Array.Sort(lines);
+                foreach (string line in lines)
                 {
-                    string[] el = text.Split(new char[1]
-                    {
-                        ';'
-                    });
+                    string[] el = line.Split(';');
                     // Needs seven fields; an eighth, when present, is the user name, and further
                     // fields are ignored.
                     if (el.Length < 7)
@@ -82,8 +77,8 @@ namespace BilardClock
                     }
                     // A session is created even if the rest of the line later fails to parse, so
                     // empty sessions can remain.
-                    int num = jobIDX(el);
-                    if (num <= -1)
+                    int idx = jobIDX(el);
+                    if (idx <= -1)
                     {
                         continue;
                     }
@@ -116,7 +111,7 @@ namespace BilardClock
                     }
                     if (element.isOK)
                     {
-                        lista[num].elementy.Add(element);
+                        lista[idx].elementy.Add(element);
                     }
                 }
                 // True when at least one session exists, even if every line in it was rejected.
