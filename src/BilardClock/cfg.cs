@@ -49,7 +49,7 @@ namespace BilardClock
             }
             // The start-up delay lives in the init config. That file is rewritten only when the
             // stored value differs from 30 or 0.
-            int WaitAfterRun = ADMIN.INIT.WaitAfterRun;
+            int previousWait = ADMIN.INIT.WaitAfterRun;
             if (delay30sec)
             {
                 ADMIN.INIT.WaitAfterRun = 30;
@@ -57,7 +57,7 @@ namespace BilardClock
             {
                 ADMIN.INIT.WaitAfterRun = 0;
             }
-            if(WaitAfterRun != ADMIN.INIT.WaitAfterRun)
+            if(previousWait != ADMIN.INIT.WaitAfterRun)
             {
                 ADMIN.INIT.SAVE_INIT_CONFIG();
             }
@@ -153,7 +153,7 @@ namespace BilardClock
             users.SAVE();
             // Mirrors LOAD: the init config is rewritten only when the delay actually changes.
             ADMIN.INIT.setRunWithWindows(runWithWindows);
-            int WaitAfterRun = ADMIN.INIT.WaitAfterRun;
+            int previousWait = ADMIN.INIT.WaitAfterRun;
             if (delay30sec)
             {
                 ADMIN.INIT.WaitAfterRun = 30;
@@ -162,7 +162,7 @@ namespace BilardClock
             {
                 ADMIN.INIT.WaitAfterRun = 0;
             }
-            if (WaitAfterRun != ADMIN.INIT.WaitAfterRun)
+            if (previousWait != ADMIN.INIT.WaitAfterRun)
             {
                 ADMIN.INIT.SAVE_INIT_CONFIG();
             }
@@ -194,7 +194,7 @@ namespace BilardClock
             if (!useKD)
                 return true;
 
-            string result = "";
+            string pinText = "";
             if(users.currentUser != null)
             {
                 if(!users.currentUser.isAdmin || !users.currentUser.allowClose)
@@ -208,7 +208,7 @@ namespace BilardClock
                 Users.PIN pin = new Users.PIN(Users.PIN.PINMode.accessControll);
                 if (pin.ShowDialog() == DialogResult.Yes)
                 {
-                    result = pin.selectedPin;
+                    pinText = pin.selectedPin;
                 }
                 else
                 {
@@ -219,62 +219,62 @@ namespace BilardClock
             // When currentUser is non-null the || short-circuits and logInUser is not called.
             // Otherwise a successful logInUser is expected to set currentUser, because it is read
             // straight after.
-            if(users.currentUser != null || users.logInUser(form, result))
+            if(users.currentUser != null || users.logInUser(form, pinText))
             {
-                bool result2 = true;
+                bool allowed = true;
                 if (!users.currentUser.isAdmin)
                 {
                     if (!users.currentUser.stol1 && stoly[0] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol2 && stoly[1] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol3 && stoly[2] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol4 && stoly[3] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol5 && stoly[4] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol6 && stoly[5] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol7 && stoly[6] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol8 && stoly[7] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol9 && stoly[8] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol10 && stoly[9] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol11 && stoly[10] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
                     if (!users.currentUser.stol12 && stoly[11] != '0')
                     {
-                        result2 = false;
+                        allowed = false;
                     }
-                    result2 &= users.currentUser.allowClose;
+                    allowed &= users.currentUser.allowClose;
                 }
-                if (result2)
+                if (allowed)
                 {
                     ADMIN.Log.Add("Uzytkownik " + users.currentUser.userName + " zalogowany"
                         + " - Zamkniecie programu możliwe");
@@ -302,7 +302,7 @@ namespace BilardClock
             if (!stolList[stolID - 1].stolKD)
                 return true;
 
-            string result = "";
+            string pinText = "";
             bool logedOnce = false;
             if (users.currentUser != null) logedOnce = true;
             if (users.currentUser == null)
@@ -310,7 +310,7 @@ namespace BilardClock
                 Users.PIN pin = new Users.PIN(Users.PIN.PINMode.accessControll);
                 if (pin.ShowDialog() == DialogResult.Yes)
                 {
-                    result = pin.selectedPin;
+                    pinText = pin.selectedPin;
                 }
                 else
                 {
@@ -318,59 +318,59 @@ namespace BilardClock
                 }
             }
 
-            if (users.currentUser != null || users.logInUser(form, result))
+            if (users.currentUser != null || users.logInUser(form, pinText))
             {
-                bool result2 = false;
+                bool allowed = false;
                 if (!users.currentUser.isAdmin)
                 {
                     switch (stolID)
                     {
                         case 1:
                             if (users.currentUser.stol1)
-                                result2 = true;
+                                allowed = true;
                             break;
                         case 2:
                             if (users.currentUser.stol2)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 3:
                             if (users.currentUser.stol3)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 4:
                             if (users.currentUser.stol4)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 5:
                             if (users.currentUser.stol5)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 6:
                             if (users.currentUser.stol6)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 7:
                             if (users.currentUser.stol7)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 8:
                             if (users.currentUser.stol8)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 9:
                             if (users.currentUser.stol9)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 10:
                             if (users.currentUser.stol10)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 11:
                             if (users.currentUser.stol11)
-                                result2 = true; break;
+                                allowed = true; break;
                         case 12:
                             if (users.currentUser.stol12)
-                                result2 = true; break;
+                                allowed = true; break;
                         default:
                             break;
                     }
                 } else
                 {
-                    result2 = true;
+                    allowed = true;
                 }
 
-                if (result2)
+                if (allowed)
                 {
                     ADMIN.Log.Add("Użytkownik zalogowany do stołu" + stolID.ToString() + " " + getTableName(stolID));
                     return true;
@@ -404,7 +404,7 @@ namespace BilardClock
         {
             if (!useKD) return true;
 
-            string result = "";
+            string pinText = "";
             if(users.currentUser != null)
             {
                 if (!users.currentUser.isAdmin)
@@ -417,24 +417,24 @@ namespace BilardClock
                 Users.PIN pin = new Users.PIN(Users.PIN.PINMode.accessControll);
                 if (pin.ShowDialog() == DialogResult.Yes)
                 {
-                    result = pin.selectedPin;
+                    pinText = pin.selectedPin;
                 } else
                 {
                     return false;
                 }
             }
-            if(users.currentUser != null || users.logInUser(form, result))
+            if(users.currentUser != null || users.logInUser(form, pinText))
             {
-                bool result2 = false;
+                bool allowed = false;
                 if (!users.currentUser.isAdmin)
                 {
                     form.SetErr("Brak uprawnień do menu administratora");
                 } else
                 {
-                    result2 = true;
+                    allowed = true;
                 }
 
-                if (result2)
+                if (allowed)
                 {
                     ADMIN.Log.Add("Admin zalogowany:" + users.currentUser.userName);
                     return true;
