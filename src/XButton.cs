@@ -237,7 +237,6 @@ public class XButton : Button
 		// two lines.
 		get
 		{
-			string NewLine = "\r\n";
 			if (textLarge == null)
 			{
 				textLarge = "";
@@ -248,7 +247,7 @@ public class XButton : Button
 			}
 			if (!string.IsNullOrEmpty(textSmall))
 			{
-				return textLarge + NewLine + textSmall;
+				return textLarge + "\r\n" + textSmall;
 			}
 			return textLarge;
 		}
@@ -295,45 +294,45 @@ public class XButton : Button
 		{
 			if (Enabled)
 			{
-				using (LinearGradientBrush brush3 = new LinearGradientBrush(rect, gradientTop, gradientBottom, LinearGradientMode.Vertical))
+				using (LinearGradientBrush fillBrush = new LinearGradientBrush(rect, gradientTop, gradientBottom, LinearGradientMode.Vertical))
 				{
-					g.FillPath(brush3, path);
+					g.FillPath(fillBrush, path);
 				}
 			}
 			else
 			{
-				using (LinearGradientBrush brush2 = new LinearGradientBrush(rect, gTopDisabled, gBottomDisabled, LinearGradientMode.Vertical))
+				using (LinearGradientBrush fillBrush = new LinearGradientBrush(rect, gTopDisabled, gBottomDisabled, LinearGradientMode.Vertical))
 				{
-					g.FillPath(brush2, path);
+					g.FillPath(fillBrush, path);
 				}
 			}
-			using (Pen pen2 = new Pen(outlineColor))
+			using (Pen outlinePen = new Pen(outlineColor))
 			{
-				g.DrawPath(pen2, path);
+				g.DrawPath(outlinePen, path);
 			}
 			// The focus ring takes precedence, so the always-on outline shows only when the ring
 			// is not drawn.
 			if (Focused && !_noDrawSelection)
 			{
-				using (Pen pen = new Pen(Color.DodgerBlue))
+				using (Pen focusPen = new Pen(Color.DodgerBlue))
 				{
-					pen.Width = 3f;
-					Rectangle rect2 = new Rectangle(ClientRectangle.X + 1, ClientRectangle.Y + 1, ClientRectangle.Width - 3, ClientRectangle.Height - 3);
-					using (GraphicsPath path2 = RoundedRectangle(rect2, 5, 0))
+					focusPen.Width = 3f;
+					Rectangle ringRect = new Rectangle(ClientRectangle.X + 1, ClientRectangle.Y + 1, ClientRectangle.Width - 3, ClientRectangle.Height - 3);
+					using (GraphicsPath ringPath = RoundedRectangle(ringRect, 5, 0))
 					{
-						g.DrawPath(pen, path2);
+						g.DrawPath(focusPen, ringPath);
 					}
 				}
 			}
 			else if (_alwaysDrawOutline)
 			{
-				using (Pen pen4 = new Pen(alwaysOutlineColor))
+				using (Pen alwaysPen = new Pen(alwaysOutlineColor))
 				{
-					pen4.Width = 2f;
-					Rectangle rect3 = new Rectangle(ClientRectangle.X + 1, ClientRectangle.Y + 1, ClientRectangle.Width - 3, ClientRectangle.Height - 3);
-					using (GraphicsPath path4 = RoundedRectangle(rect3, 5, 0))
+					alwaysPen.Width = 2f;
+					Rectangle ringRect = new Rectangle(ClientRectangle.X + 1, ClientRectangle.Y + 1, ClientRectangle.Width - 3, ClientRectangle.Height - 3);
+					using (GraphicsPath ringPath = RoundedRectangle(ringRect, 5, 0))
 					{
-						g.DrawPath(pen4, path4);
+						g.DrawPath(alwaysPen, ringPath);
 					}
 				}
 			}
@@ -348,13 +347,9 @@ public class XButton : Button
 					{
 						img = BilardClock.Properties.Resources.LightButton_ON;
 					}
-					int x = img.Width;
-					int y = img.Height;
 					// The LED image is centred and sits 1 px above the bottom edge. For a 100x40
 					// client and a 16x8 image it is drawn at 42, 31.
-					int X = (ClientRectangle.Width - x) / 2;
-					int Y = ClientRectangle.Height - y - 1;
-					g.DrawImage(img, X, Y);
+					g.DrawImage(img, (ClientRectangle.Width - img.Width) / 2, ClientRectangle.Height - img.Height - 1);
 				}
 				catch
 				{
@@ -363,21 +358,21 @@ public class XButton : Button
 		}
 		// This highlight is drawn after the outline and LED. It covers the top half, inset 2 px,
 		// and fades from opaque to fully transparent.
-		Rectangle rect4 = new Rectangle(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width - 1, ClientRectangle.Height / 2 - 1);
-		using (GraphicsPath path3 = RoundedRectangle(rect4, 5, 2))
+		Rectangle highlightRect = new Rectangle(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width - 1, ClientRectangle.Height / 2 - 1);
+		using (GraphicsPath highlightPath = RoundedRectangle(highlightRect, 5, 2))
 		{
 			if (Enabled)
 			{
-				using (LinearGradientBrush brush = new LinearGradientBrush(rect4, Color.FromArgb(255, highLight), Color.FromArgb(0, highLight), LinearGradientMode.Vertical))
+				using (LinearGradientBrush highlightBrush = new LinearGradientBrush(highlightRect, Color.FromArgb(255, highLight), Color.FromArgb(0, highLight), LinearGradientMode.Vertical))
 				{
-					g.FillPath(brush, path3);
+					g.FillPath(highlightBrush, highlightPath);
 				}
 			}
 			else
 			{
-				using (LinearGradientBrush brush4 = new LinearGradientBrush(rect4, Color.FromArgb(255, gHighlightDisabled), Color.FromArgb(0, highLight), LinearGradientMode.Vertical))
+				using (LinearGradientBrush highlightBrush = new LinearGradientBrush(highlightRect, Color.FromArgb(255, gHighlightDisabled), Color.FromArgb(0, highLight), LinearGradientMode.Vertical))
 				{
-					g.FillPath(brush4, path3);
+					g.FillPath(highlightBrush, highlightPath);
 				}
 			}
 		}
@@ -392,19 +387,18 @@ public class XButton : Button
 			{
 				// With a second line, the large text is bottom-aligned in the top half so the two
 				// lines meet near the middle.
-				Rectangle rect5 = new Rectangle(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height / 2 - 1);
-				TextRenderer.DrawText(g, textLarge, Font, rect5, textColor, Color.Transparent, TextFormatFlags.Bottom | TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
+				Rectangle textRect = new Rectangle(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height / 2 - 1);
+				TextRenderer.DrawText(g, textLarge, Font, textRect, textColor, Color.Transparent, TextFormatFlags.Bottom | TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
 			}
 			else if (_useLed)
 			{
 				// The bottom 3 px are left clear for the LED.
-				Rectangle rect6 = new Rectangle(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height - 3);
-				TextRenderer.DrawText(g, textLarge, Font, rect6, textColor, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+				Rectangle textRect = new Rectangle(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height - 3);
+				TextRenderer.DrawText(g, textLarge, Font, textRect, textColor, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 			}
 			else
 			{
-				Rectangle rect7 = new Rectangle(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width, ClientRectangle.Height);
-				TextRenderer.DrawText(g, textLarge, Font, rect7, textColor, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+				TextRenderer.DrawText(g, textLarge, Font, ClientRectangle, textColor, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 			}
 		}
 		if (string.IsNullOrEmpty(textSmall))
@@ -414,12 +408,12 @@ public class XButton : Button
 		if (_useLed)
 		{
 			// With the LED, the small line is shortened by 3 px at the bottom.
-			Rectangle rect8 = new Rectangle(ClientRectangle.X, ClientRectangle.Y + ClientRectangle.Height / 2 - 1, ClientRectangle.Width, ClientRectangle.Height / 2 - 3);
-			TextRenderer.DrawText(g, textSmall, SmallFont, rect8, textColor, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
+			Rectangle smallLedRect = new Rectangle(ClientRectangle.X, ClientRectangle.Y + ClientRectangle.Height / 2 - 1, ClientRectangle.Width, ClientRectangle.Height / 2 - 3);
+			TextRenderer.DrawText(g, textSmall, SmallFont, smallLedRect, textColor, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
 			return;
 		}
-		Rectangle rect9 = new Rectangle(ClientRectangle.X, ClientRectangle.Y + ClientRectangle.Height / 2 + 1, ClientRectangle.Width, ClientRectangle.Height / 2);
-		TextRenderer.DrawText(g, textSmall, SmallFont, rect9, textColor, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
+		Rectangle smallRect = new Rectangle(ClientRectangle.X, ClientRectangle.Y + ClientRectangle.Height / 2 + 1, ClientRectangle.Width, ClientRectangle.Height / 2);
+		TextRenderer.DrawText(g, textSmall, SmallFont, smallRect, textColor, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
 	}
 
 	protected override void OnPreviewKeyDown(PreviewKeyDownEventArgs e)
