@@ -86,7 +86,7 @@ namespace BilardClock.Controls
         internal void updateTime()
         {
 
-            if(this.Visible && isCounting && (int)typCzasu > -100) {
+            if(this.Visible && isCounting && typCzasu > typyCzasu.undefined) {
                 if(Form1.isDemo) {
                     // In demo mode roughly every twentieth tick advances a counter; after 40 such
                     // ticks the booked minutes shift by -5 to +4 so the displays keep changing.
@@ -94,11 +94,11 @@ namespace BilardClock.Controls
                         toGo++;
                         if(toGo > 40) {
                             toGo = 0;
-                            int m = _minTo;
+                            int previousMinTo = _minTo;
                             _minTo += Form1.random.Next(10) - 5;
                             // A positive value pushed below zero is held at 1 so it does not land
                             // on -1, the value that marks no booked limit.
-                            if(_minTo < 0 && m > 0) {
+                            if(_minTo < 0 && previousMinTo > 0) {
                                 _minTo = 1;
                             }
                             if(_minTo < 0) {
@@ -136,13 +136,13 @@ namespace BilardClock.Controls
                 }
                 // Hours come from TotalHours, not Hours, so 26 hours shows 26 rather than 2; only
                 // two digits fit, which is why more than 99 hours raises the overflow button.
-                int q = (int)Math.Floor(ts.TotalHours);
-                int w = ts.Minutes;
+                int leftPair = (int)Math.Floor(ts.TotalHours);
+                int rightPair = ts.Minutes;
 
                 Color col = cfg.colorNormalMinuty;
                 switch(typCzasu) {
                     case typyCzasu.bezLimitu:
-                    if(q == 0) {
+                    if(leftPair == 0) {
                         col = cfg.colorBezLimituMinuty;
                     } else {
                         col = cfg.colorBezLimituGodziny;
@@ -150,7 +150,7 @@ namespace BilardClock.Controls
                     break;
 
                     case typyCzasu.czasOtwarty:
-                    if(q == 0) {
+                    if(leftPair == 0) {
                         col = cfg.colorOpenTimeMinuty;
                     } else {
                         col = cfg.colorOpenTimeGodziny;
@@ -158,7 +158,7 @@ namespace BilardClock.Controls
                     break;
 
                     case typyCzasu.VIP:
-                    if(q == 0) {
+                    if(leftPair == 0) {
                         col = cfg.colorVIPMinuty;
                     } else {
                         col = cfg.colorVIPGodziny;
@@ -166,7 +166,7 @@ namespace BilardClock.Controls
                     break;
                     
                     default:
-                    if(q == 0) {
+                    if(leftPair == 0) {
                         col = cfg.colorNormalMinuty;
                     } else {
                         col = cfg.colorNormalGodziny;
@@ -176,9 +176,9 @@ namespace BilardClock.Controls
 
                 // Under one hour the display switches to MM:SS, e.g. 0:07:42 shows 07 42; from one
                 // hour up it shows hours and minutes with the H label, e.g. 2:15:00 shows 02 15.
-                if(q == 0) {
-                    q = ts.Minutes;
-                    w = ts.Seconds;
+                if(leftPair == 0) {
+                    leftPair = ts.Minutes;
+                    rightPair = ts.Seconds;
                     labelHours.Visible = false;
                 } else {
                     labelHours.Visible = true;
@@ -190,10 +190,10 @@ namespace BilardClock.Controls
                 m2.ColorLight = col;
                 sDot.ColorLight = col;
 
-                h1.Value = (q / 10).ToString();
-                h2.Value = (q % 10).ToString();
-                m1.Value = (w / 10).ToString();
-                m2.Value = (w % 10).ToString();
+                h1.Value = (leftPair / 10).ToString();
+                h2.Value = (leftPair % 10).ToString();
+                m1.Value = (rightPair / 10).ToString();
+                m2.Value = (rightPair % 10).ToString();
 
                 // The colon follows the shared blink flag of the main form, so every clock blinks
                 // in step.
@@ -293,9 +293,9 @@ namespace BilardClock.Controls
             if(!accesToTable()) return false;
 
             if(cfg.usePayments && typCzasu == typyCzasu.czasOtwarty) {
-                Kwota passForm = new Kwota(ID, Form1.isNow - startDate);
-                if(passForm.ShowDialog() == DialogResult.OK) {
-                    ogólemZapłacono = passForm.kwota;
+                Kwota kwotaForm = new Kwota(ID, Form1.isNow - startDate);
+                if(kwotaForm.ShowDialog() == DialogResult.OK) {
+                    ogólemZapłacono = kwotaForm.kwota;
                 } else
                     return false;
             }
@@ -355,10 +355,10 @@ namespace BilardClock.Controls
 
                     double k = zegar.czasToKwota(this.ID, form.s1.typCzasu);
                     if(k > 0) {
-                        Kwota passForm = new Kwota(this.ID, (double)k);
-                        if(passForm.ShowDialog() == DialogResult.OK) {
-                            sumaKwot = passForm.kwota;
-                            startCount(form.s1.typCzasu, passForm.kwota);
+                        Kwota kwotaForm = new Kwota(this.ID, k);
+                        if(kwotaForm.ShowDialog() == DialogResult.OK) {
+                            sumaKwot = kwotaForm.kwota;
+                            startCount(form.s1.typCzasu, kwotaForm.kwota);
                         }
                     } else {
                         startCount(form.s1.typCzasu, sumaKwot);
@@ -397,7 +397,7 @@ namespace BilardClock.Controls
             }
             return logFileName;
         }
-        public void toLog(int iD, DateTime eventDT, typyZdarzen eventType, typyCzasu tCz, int minuty, double kwota)
+        public void toLog(int stolID, DateTime eventDT, typyZdarzen eventType, typyCzasu tCz, int minuty, double kwota)
         {
             // A negative amount marks "not given" and is logged as 0.
             if(kwota < 0) {
@@ -407,7 +407,7 @@ namespace BilardClock.Controls
             // event, timer type, minutes, amount, then the user name when access control is on.
             string DoZapisu =
                 eventDT.Ticks.ToString() + ";" +
-                iD.ToString() + ";" +
+                stolID.ToString() + ";" +
                 PROCKI.DateTimeToStr(DateTime.Now, false, "-", ":", " ") + ";" +
                 eventType.ToString() + ";" +
                 tCz.ToString() + ";" +
@@ -468,9 +468,9 @@ namespace BilardClock.Controls
 
                     double k = zegar.czasToKwota(this.ID, form.s1.typCzasu);
                     if(k > 0) {
-                        Kwota passForm = new Kwota(this.ID, (double)k);
-                        if(passForm.ShowDialog() == DialogResult.OK) {
-                            sumaKwot += passForm.kwota;
+                        Kwota kwotaForm = new Kwota(this.ID, k);
+                        if(kwotaForm.ShowDialog() == DialogResult.OK) {
+                            sumaKwot += kwotaForm.kwota;
                             updateCount(form.s1.typCzasu, sumaKwot);
                         }
                     } else {
