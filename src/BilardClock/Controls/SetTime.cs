@@ -110,22 +110,18 @@ namespace BilardClock.Controls
             }
         }
 
-        private void xButton18_Click(object sender, EventArgs e)
+        private void xButtonCancel_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
         }
 
         private void xButtonSetTime(object sender, EventArgs e)
         {
-            XButton x = (XButton)sender;
-            string ts = x.Tag.ToString();
-            int tp = -1;
-            if (int.TryParse(ts, out tp))
+            if (int.TryParse(((XButton)sender).Tag.ToString(), out int tag))
             {
                 // The button's Tag is cast straight to typyCzasu, e.g. xT2 with Tag "2" starts
                 // (typyCzasu)2; a Tag that is not a number is ignored.
-                typyCzasu t = (typyCzasu)tp;
-                s1.startCount(t, 0, true);
+                s1.startCount((typyCzasu)tag, 0, true);
                 s1.updateTime();
                 // A preset hides the label that names unlimited, open or VIP time.
                 labelInfo.Visible = false;
@@ -583,7 +579,7 @@ namespace BilardClock.Controls
             this.xButtonCancel.TextLarge = "Anuluj";
             this.xButtonCancel.TextSmall = "";
             this.xButtonCancel.UseVisualStyleBackColor = true;
-            this.xButtonCancel.Click += new EventHandler(this.xButton18_Click);
+            this.xButtonCancel.Click += new EventHandler(this.xButtonCancel_Click);
             // 
             // xButtonOK
             // 
