@@ -125,7 +125,7 @@ namespace BilardClock
 			this.buttonDemo.Text = "DEMO";
 			this.buttonDemo.UseVisualStyleBackColor = false;
 			this.buttonDemo.Visible = false;
-			this.buttonDemo.Click += new System.EventHandler(this.labelDemo_Click);
+			this.buttonDemo.Click += new System.EventHandler(this.buttonDemo_Click);
 			// 
 			// labelErr
 			// 

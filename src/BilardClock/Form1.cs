@@ -116,7 +116,6 @@ namespace BilardClock
 
 		private void xCheckBox1_CheckedChanged(object sender, EventArgs e)
 		{
-			bool value = this.xCheckBox1.Checked;
 		}
 
 		/// <summary>
@@ -251,36 +250,36 @@ namespace BilardClock
 		private void RESIZE()
 		{
 			//ustalenie wielkości liczydeł
-			int s1Width = (int)(0.19901417128773877 * panel1.Width);
-			int s1Height1 = (int)(this.s1Height / 323.0 * s1Width);
+			int clockWidth = (int)(0.19901417128773877 * panel1.Width);
+			int clockHeight = (int)(this.s1Height / 323.0 * clockWidth);
 
 			int maxH = (panel1.Height - panel2.Height - 180) / 3;
-			if (s1Height1 > maxH)
+			if (clockHeight > maxH)
 			{
-				s1Height1 = maxH;
-				s1Width = (int)(s1Height1 / this.s1Height * 323.0);
+				clockHeight = maxH;
+				clockWidth = (int)(clockHeight / this.s1Height * 323.0);
 			}
 
 			
-			s1.Width = s1Width;
-			s2.Width = s1Width;
-			s3.Width = s1Width;
-			s4.Width = s1Width;
-			s5.Width = s1Width;
-			s6.Width = s1Width;
-			s7.Width = s1Width;
-			s8.Width = s1Width;
-			s9.Width = s1Width;
-			s10.Width = s1Width;
-			s11.Width = s1Width;
-            s12.Width = s1Width;
+			s1.Width = clockWidth;
+			s2.Width = clockWidth;
+			s3.Width = clockWidth;
+			s4.Width = clockWidth;
+			s5.Width = clockWidth;
+			s6.Width = clockWidth;
+			s7.Width = clockWidth;
+			s8.Width = clockWidth;
+			s9.Width = clockWidth;
+			s10.Width = clockWidth;
+			s11.Width = clockWidth;
+            s12.Width = clockWidth;
             //ułożenie w poziomie
             s1.Left = 100;
 			s5.Left = 100;
-			int sx = (panel1.Width - (100 * 2 + 4 * s1Width)) / 3;
-			s2.Left = 100 + s1Width + sx;
-			s3.Left = 100 + 2 * (s1Width + sx);
-			s4.Left = 100 + 3 * (s1Width + sx);
+			int sx = (panel1.Width - (100 * 2 + 4 * clockWidth)) / 3;
+			s2.Left = 100 + clockWidth + sx;
+			s3.Left = 100 + 2 * (clockWidth + sx);
+			s4.Left = 100 + 3 * (clockWidth + sx);
 
 			s6.Left = s2.Left;
 			s7.Left = s3.Left;
@@ -301,7 +300,7 @@ namespace BilardClock
 
 			s1.Height = s2.Height = s3.Height = s4.Height =
 			s5.Height = s6.Height = s7.Height = s8.Height =
-			s9.Height = s10.Height = s11.Height = s12.Height = s1Height1;
+			s9.Height = s10.Height = s11.Height = s12.Height = clockHeight;
 
 			//ustwienie zegarów na samym dole ==============
 			s9.Top = panel1.Height - (s9.Height + s1.Top) - panel2.Height;
@@ -361,24 +360,24 @@ namespace BilardClock
 		private void sendCountingData()
 		{
 			if (CLOSING) return;
-			var er = ("" + 
+			var stany = "" + 
 				s1.isOn() + s2.isOn()+ s3.isOn()+ s4.isOn() + s5.isOn()+ s6.isOn()+ s7.isOn()+ s8.isOn() +
-				s9.isOn() + s10.isOn() + s11.isOn() + s12.isOn());
-			setLed(out1, er[0]);
-			setLed(out2, er[1]);
-			setLed(out3, er[2]);
-			setLed(out4, er[3]);
-			setLed(out5, er[4]);
-			setLed(out6, er[5]);
-			setLed(out7, er[6]);
-			setLed(out8, er[7]);
-			setLed(out9, er[8]);
-			setLed(out10, er[9]);
-			setLed(out11, er[10]);
-			setLed(out12, er[11]);
-			if (er != lastCommand)
+				s9.isOn() + s10.isOn() + s11.isOn() + s12.isOn();
+			setLed(out1, stany[0]);
+			setLed(out2, stany[1]);
+			setLed(out3, stany[2]);
+			setLed(out4, stany[3]);
+			setLed(out5, stany[4]);
+			setLed(out6, stany[5]);
+			setLed(out7, stany[6]);
+			setLed(out8, stany[7]);
+			setLed(out9, stany[8]);
+			setLed(out10, stany[9]);
+			setLed(out11, stany[10]);
+			setLed(out12, stany[11]);
+			if (stany != lastCommand)
 			{
-				lastCommand = er;
+				lastCommand = stany;
 				sendOuts(lastCommand);
 				lastCommandTime = 0;
 				return;
@@ -612,11 +611,9 @@ namespace BilardClock
 		{
 			try
 			{
-				String raw = myString;
-				for (int i = 0; i < raw.Length; i++)
+				for (int i = 0; i < myString.Length; i++)
 				{
-					char charr = raw[i];
-					this.SerialListener(charr);
+					this.SerialListener(myString[i]);
 				}
 			}
 			catch
@@ -658,7 +655,7 @@ namespace BilardClock
 		{
 			try
 			{
-				this.BeginInvoke(myDelegate, new object[] { (serialPort1.ReadExisting()) });
+				this.BeginInvoke(myDelegate, new object[] { serialPort1.ReadExisting() });
 			}
 			catch
 			{ ; }
@@ -733,7 +730,7 @@ namespace BilardClock
 
 		public Image BIM { get; private set; }
 
-		private void labelDemo_Click(object sender, EventArgs e)
+		private void buttonDemo_Click(object sender, EventArgs e)
 		{
 			FormMessage.ShowInfo("W trybie DEMO program może losowo zmieniać odliczany czas.\r\n\r\nSkontaktuj się z nami w celu zakupu licencji.", "Uwaga !!!");
 			oProgramieToolStripMenuItem_Click(null, null);
