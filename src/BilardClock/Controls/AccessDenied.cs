@@ -31,7 +31,7 @@ namespace BilardClock.Controls
         private void xButtonErr_Click(object sender, EventArgs e)
         {
             users.logOutUser(this.baseForm);
-            base.Close();
+            Close();
         }
 
         private void AccessDenied_Load(object sender, EventArgs e)

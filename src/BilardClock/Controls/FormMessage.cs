@@ -13,7 +13,7 @@ namespace BilardClock.Controls
         /// Result the OK button returns: OK for ShowInfo, Yes for ShowQuestion. Cancel, or closing
         /// the window, gives Cancel.
         /// </summary>
-        private DialogResult dr;
+        private DialogResult okResult;
 
         private IContainer components;
 
@@ -31,43 +31,43 @@ namespace BilardClock.Controls
 
         private Panel panel3;
 
-        public static DialogResult ShowInfo(string mess, string til)
+        public static DialogResult ShowInfo(string message, string title)
         {
-            using (FormMessage f = new FormMessage(mess, til, Resources.Symbol_Information, "OK", "", DialogResult.OK))
+            using (FormMessage f = new FormMessage(message, title, Resources.Symbol_Information, "OK", "", DialogResult.OK))
             {
                 return f.ShowDialog();
             }
         }
 
-        internal static DialogResult ShowQuestion(string mess)
+        internal static DialogResult ShowQuestion(string message)
         {
-            using (FormMessage f = new FormMessage(mess, "UWAGA!!!", Resources.Symbol_Help, "Tak", "Nie", DialogResult.Yes))
+            using (FormMessage f = new FormMessage(message, "UWAGA!!!", Resources.Symbol_Help, "Tak", "Nie", DialogResult.Yes))
             {
                 return f.ShowDialog();
             }
         }
 
-        public FormMessage(string mess, string til, Image img, string b1, string b2, DialogResult yes)
+        public FormMessage(string message, string title, Image img, string okText, string cancelText, DialogResult okResult)
         {
             this.InitializeComponent();
-            this.label1.Text = til;
-            this.Text = til;
-            this.textBox1.Text = mess;
+            this.label1.Text = title;
+            this.Text = title;
+            this.textBox1.Text = message;
             this.panel2.BackgroundImage = img;
-            this.dr = yes;
+            this.okResult = okResult;
             // A null, empty or whitespace label hides that button; ShowInfo passes an empty second
             // label, so only OK shows.
-            if (!string.IsNullOrWhiteSpace(b1))
+            if (!string.IsNullOrWhiteSpace(okText))
             {
-                this.xButtonOK.Text = b1;
+                this.xButtonOK.Text = okText;
             }
             else
             {
                 this.xButtonOK.Visible = false;
             }
-            if (!string.IsNullOrWhiteSpace(b2))
+            if (!string.IsNullOrWhiteSpace(cancelText))
             {
-                this.xButtonCancel.Text = b2;
+                this.xButtonCancel.Text = cancelText;
                 return;
             }
             this.xButtonCancel.Visible = false;
@@ -90,7 +90,7 @@ namespace BilardClock.Controls
         private void xButtonOK_Click(object sender, EventArgs e)
         {
             // Setting DialogResult closes the modal form and becomes the ShowDialog return value.
-            base.DialogResult = this.dr;
+            DialogResult = okResult;
         }
 
         private void xButtonCancel_Click(object sender, EventArgs e)
