@@ -72,31 +72,31 @@ namespace BilardClock.Users
 			this.isAdd = false;
 			this.uID = UID;
 			this.Text = "Edycja użytkownika";
-			user c = users.userList[UID];
-			this.xTextUserName.Text = c.userName;
-			this.xTextPass.Text = c.password;
-			this.checkBoxIsActive.Checked = c.enabled;
-			this.radioButtonAdmin.Checked = c.isAdmin;
+			user u = users.userList[UID];
+			this.xTextUserName.Text = u.userName;
+			this.xTextPass.Text = u.password;
+			this.checkBoxIsActive.Checked = u.enabled;
+			this.radioButtonAdmin.Checked = u.isAdmin;
 			// Both radio buttons are set, so exactly one role is selected whatever the designer
 			// default was.
-			this.radioButtonUser.Checked = !c.isAdmin;
-			this.s1.Checked = c.stol1;
-			this.s2.Checked = c.stol2;
-			this.s3.Checked = c.stol3;
-			this.s4.Checked = c.stol4;
-			this.s5.Checked = c.stol5;
-			this.s6.Checked = c.stol6;
-			this.s7.Checked = c.stol7;
-			this.s8.Checked = c.stol8;
-			this.s9.Checked = c.stol9;
-			this.s10.Checked = c.stol10;
-			this.s11.Checked = c.stol11;
-			this.s12.Checked = c.stol12;
-			this.checkBoxBezLimitu.Checked = c.bezLimitow;
-			this.checkBoxCzasOtwarty.Checked = c.czasOtwarty;
-			this.checkBoxSkracajCzas.Checked = c.skracajCzas;
-			this.checkBoxVIP.Checked = c.allowVIP;
-            this.checkBoxAllowClose.Checked = c.allowClose;
+			this.radioButtonUser.Checked = !u.isAdmin;
+			this.s1.Checked = u.stol1;
+			this.s2.Checked = u.stol2;
+			this.s3.Checked = u.stol3;
+			this.s4.Checked = u.stol4;
+			this.s5.Checked = u.stol5;
+			this.s6.Checked = u.stol6;
+			this.s7.Checked = u.stol7;
+			this.s8.Checked = u.stol8;
+			this.s9.Checked = u.stol9;
+			this.s10.Checked = u.stol10;
+			this.s11.Checked = u.stol11;
+			this.s12.Checked = u.stol12;
+			this.checkBoxBezLimitu.Checked = u.bezLimitow;
+			this.checkBoxCzasOtwarty.Checked = u.czasOtwarty;
+			this.checkBoxSkracajCzas.Checked = u.skracajCzas;
+			this.checkBoxVIP.Checked = u.allowVIP;
+            this.checkBoxAllowClose.Checked = u.allowClose;
 		}
 
 		private void user_Load(object sender, EventArgs e)
@@ -123,7 +123,7 @@ namespace BilardClock.Users
 				// stays usable.
 				Process.Start(Environment.ExpandEnvironmentVariables("%windir%\\Sysnative\\cmd.exe"), "/c start osk.exe");
 				// Returns focus to this form after starting the keyboard.
-				base.Focus();
+				Focus();
 			}
 			catch
 			{
@@ -154,38 +154,38 @@ namespace BilardClock.Users
         private void xButtonOK_Click(object sender, EventArgs e)
 		{
 			this.errorProvider1.Clear();
-			bool flag = true;
+			bool ok = true;
 			if (this.xTextUserName.isTextEmpty)
 			{
-				flag = false;
+				ok = false;
 				this.xTextUserName.setError(this.errorProvider1, "Wprowadź nazwę użytkownika");
 			}
 			if (this.xTextPass.isTextEmpty)
 			{
-				flag = false;
+				ok = false;
 				this.xTextPass.setError(this.errorProvider1, "Wprowadź hasło");
 			}
 			// The length rule runs only when both fields are filled, so an empty password shows
 			// just the "enter password" error. The rule also needs the name filled. With a blank
 			// name, a 2-character password gets no length error.
-			if (flag && this.xTextPass.Text.Length < 4)
+			if (ok && this.xTextPass.Text.Length < 4)
 			{
-				flag = false;
+				ok = false;
 				this.xTextPass.setError(this.errorProvider1, "Hasło musi mieć co najmniej 4 znaki");
 			}
 			// The duplicate checks run even after earlier failures. They receive uID, which stays
 			// at its starting value of -997 when adding and is the edited list index when editing.
 			if (users.isUserNameExists(this.xTextUserName.Text, this.uID))
 			{
-				flag = false;
+				ok = false;
 				this.xTextUserName.setError(this.errorProvider1, "Istnieje inny użytkownik z taką samą nazwą");
 			}
 			if (users.isPINExists(this.xTextPass.Text, this.uID))
 			{
-				flag = false;
+				ok = false;
 				this.xTextPass.setError(this.errorProvider1, "Istnieje inny użytkownik z takim samym hasłem");
 			}
-			if (flag)
+			if (ok)
 			{
 				if (this.isAdd)
 				{
@@ -218,7 +218,7 @@ namespace BilardClock.Users
 					users.userList[this.uID].allowVIP = this.checkBoxVIP.Checked;
                     users.userList[this.uID].allowClose = this.checkBoxAllowClose.Checked;
                 }
-				if (flag)
+				if (ok)
 				{
 					// Runs after the list has been changed, whether by adding or editing, and
 					// before the dialog reports OK to its caller.
@@ -232,12 +232,12 @@ namespace BilardClock.Users
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-			using (PIN user = new PIN())
+			using (PIN pin = new PIN())
 			{
 				// The password field changes only when the PIN picker closes with OK.
-				if (user.ShowDialog() == DialogResult.OK)
+				if (pin.ShowDialog() == DialogResult.OK)
 				{
-					this.xTextPass.Text = user.selectedPin;
+					this.xTextPass.Text = pin.selectedPin;
 				}
 			}
 		}
