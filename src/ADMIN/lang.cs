@@ -68,7 +68,7 @@ namespace ADMIN
             // Each child gets a size by its own type, with the same ignore flags passed down.
             if (c.HasChildren)
             {
-                foreach (Object ccc in c.Controls) setFormFontSize((Control)ccc, ignoreButtonsSize, ignoreGridsSize);
+                foreach (Control child in c.Controls) setFormFontSize(child, ignoreButtonsSize, ignoreGridsSize);
             }
         }
 
@@ -518,14 +518,14 @@ namespace ADMIN
                             // items past the stored count are kept. The trailing ";" that the
                             // collector writes after the last item opens no piece.
                             if (val.EndsWith(";")) val = val.Substring(0, val.Length - 1);
-                            string[] vpsl = val.Split(';');
+                            string[] pozycje = val.Split(';');
 
-                            if (vpsl.Length > 0 && !(vpsl.Length == 1 && string.IsNullOrEmpty(vpsl[0])))
+                            if (pozycje.Length > 0 && !(pozycje.Length == 1 && string.IsNullOrEmpty(pozycje[0])))
                             {
-                                for (int z = 0; z < vpsl.Length; z++)
+                                for (int z = 0; z < pozycje.Length; z++)
                                 {
-                                    if (c.Items.Count > z) c.Items[z] = vpsl[z];
-                                    else c.Items.Add(vpsl[z]);
+                                    if (c.Items.Count > z) c.Items[z] = pozycje[z];
+                                    else c.Items.Add(pozycje[z]);
 
                                 }
                             }
