@@ -40,8 +40,7 @@ namespace BilardClock.Controls
         public SkrocCzas(SevenClock clock)
         {
             InitializeComponent();
-            DateTime koniec = clock.startDate;
-            koniec = koniec.AddMinutes(clock._minTo);
+            DateTime koniec = clock.startDate.AddMinutes(clock._minTo);
             int pozostalo = (int)Math.Floor((koniec - Form1.isNow).TotalMinutes);
             if (pozostalo < 0)
             {

@@ -211,7 +211,7 @@ namespace BilardClock.STATS
 
         private void xButtonZamknij_Click(object sender, EventArgs e)
         {
-            base.Close();
+            Close();
         }
 
         protected override void Dispose(bool disposing)
