@@ -98,7 +98,7 @@ namespace BilardClock
 			RESIZE();
 			Application.DoEvents();
 
-			panel1.BackgroundImage = BIM;
+			panel1.BackgroundImage = LogoImage;
 
 			fillStoly();
 			// otwarcie portu serial
@@ -226,10 +226,10 @@ namespace BilardClock
 		{
 			cfg.LOAD();
 			if (cfg.useLogo && System.IO.File.Exists(cfg.logoFile))
-				BIM = PROCKI.ImageFromFile(cfg.logoFile);
+				LogoImage = PROCKI.ImageFromFile(cfg.logoFile);
 			else
-				BIM = null;
-			if (!loading) panel1.BackgroundImage = BIM;
+				LogoImage = null;
+			if (!loading) panel1.BackgroundImage = LogoImage;
 		}
 
 
@@ -728,7 +728,7 @@ namespace BilardClock
 			}
 		}
 
-		public Image BIM { get; private set; }
+		public Image LogoImage { get; private set; }
 
 		private void buttonDemo_Click(object sender, EventArgs e)
 		{
@@ -752,7 +752,7 @@ namespace BilardClock
 
         private void Form1_ResizeEnd(object sender, EventArgs e)
         {
-            panel1.BackgroundImage = BIM;
+            panel1.BackgroundImage = LogoImage;
         }
     }
 }
