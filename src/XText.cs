@@ -221,7 +221,7 @@ public class XText : System.Windows.Forms.TextBox
 		base.OnEnter(e);
 		isActive = true;
 		// Read-only boxes keep their colour on focus, so the log view stays dark when clicked.
-		if (!base.ReadOnly)
+		if (!ReadOnly)
 		{
 			setBColor();
 		}
@@ -231,7 +231,7 @@ public class XText : System.Windows.Forms.TextBox
 	{
 		base.OnLeave(e);
 		isActive = false;
-		if (!base.ReadOnly)
+		if (!ReadOnly)
 		{
 			setBColor();
 		}

@@ -79,7 +79,7 @@ namespace BilardClock
                 // commandReaded but is reported as an error.
                 if (len >= MINIMUM_COMMAND_LENGTH && len < MAX_SERIAL_COMMAND_LENGTH)
                 {
-                    commandReaded = (serialInputString);
+                    commandReaded = serialInputString;
                     if (serialInputString.IndexOf("?") > -1)
                     {
                         err++;

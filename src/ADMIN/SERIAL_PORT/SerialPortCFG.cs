@@ -11,7 +11,7 @@ namespace ADMIN.SERIAL_PORT
         static string sect = "SERIAL_PORT";
         public static int defaultBaud = 115200;
         public static string PortName = "COM1";
-        public static int BaudRate = 115200;
+        public static int BaudRate = defaultBaud;
         /// <summary>
         /// Message of the last failed InitCom/CloseCom.
         /// </summary>
