@@ -56,10 +56,10 @@ namespace BilardClock
         /// </summary>
         internal static double czasToKwota(int ID, typyCzasu typCzasu)
         {
-            int num = (int)typCzasu;
-            if (num > -1 && num < 13)
+            int slot = (int)typCzasu;
+            if (slot > -1 && slot < 13)
             {
-                return cfg.stolList[ID - 1].czasList[num].kwota;
+                return cfg.stolList[ID - 1].czasList[slot].kwota;
             }
             return -1.0;
         }
@@ -161,33 +161,33 @@ namespace BilardClock
         /// </summary>
         public static double minimumKasa(int ID)
         {
-            double num = maximumKasa(ID);
+            double min = maximumKasa(ID);
             ID--;
             // ID is already decremented here, after maximumKasa received the original 1-based
             // value.
             for (int i = 0; i < 13; i++)
             {
-                if (cfg.stolList[ID].czasList[i].aktywny && cfg.stolList[ID].czasList[i].kwota < num)
+                if (cfg.stolList[ID].czasList[i].aktywny && cfg.stolList[ID].czasList[i].kwota < min)
                 {
-                    num = cfg.stolList[ID].czasList[i].kwota;
+                    min = cfg.stolList[ID].czasList[i].kwota;
                 }
             }
-            return num;
+            return min;
         }
 
         private static double maximumKasa(int ID)
         {
             ID--;
             // Starts at 0.0, so negative rates are never picked as maximum.
-            double num = 0.0;
+            double max = 0.0;
             for (int i = 0; i < 13; i++)
             {
-                if (cfg.stolList[ID].czasList[i].aktywny && cfg.stolList[ID].czasList[i].kwota > num)
+                if (cfg.stolList[ID].czasList[i].aktywny && cfg.stolList[ID].czasList[i].kwota > max)
                 {
-                    num = cfg.stolList[ID].czasList[i].kwota;
+                    max = cfg.stolList[ID].czasList[i].kwota;
                 }
             }
-            return num;
+            return max;
         }
     }
 }
