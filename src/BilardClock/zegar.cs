@@ -17,9 +17,9 @@ namespace BilardClock
         /// Open, unlimited and stopped modes have no fixed length and, like any value not listed,
         /// give -1, the value read as no booked limit.
         /// </summary>
-        public static int typToMin(typyCzasu typyCzasu)
+        public static int typToMin(typyCzasu typCzasu)
         {
-            switch (typyCzasu)
+            switch (typCzasu)
             {
                 default:
                     return -1;
